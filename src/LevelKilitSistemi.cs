@@ -143,7 +143,7 @@ public class LevelKilitSistemi : MonoBehaviour {
 		Application.Quit();
 	}
 	/// <summary>
-	/// The argument must be the exact scene name. Names other than level1 to level10 do nothing.
+	/// The argument must be the exact scene name. Names other than level1 to level15 do nothing.
 	/// </summary>
 	public void LevelAc(string kacincilevel)
 	{
@@ -253,6 +253,18 @@ public class LevelKilitSistemi : MonoBehaviour {
 		}
 		if (kacincilevel=="level10") {
 			if (PlayerPrefs.GetInt("level10")==1) {
+				Application.LoadLevel(kacincilevel);
+				
+				loadcanvas.enabled=true;
+			}
+			else
+			{
+				Debug.Log("level açık değil");		
+			}		
+			
+		}
+		if (kacincilevel=="level11"||kacincilevel=="level12"||kacincilevel=="level13"||kacincilevel=="level14"||kacincilevel=="level15") {
+			if (PlayerPrefs.GetInt(kacincilevel)==1) {
 				Application.LoadLevel(kacincilevel);
 				
 				loadcanvas.enabled=true;

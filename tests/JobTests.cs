@@ -94,6 +94,17 @@ public class JobTests
 		Scene.levelSelect.SendMessage("LevelAc", "level1");
 		Assert.Equal("level1", Application.loadedLevelName);
 		Assert.True(Scene.levelSelect.loadcanvas.enabled);
+
+		// Levels 11 to 15 are checked against their own key too.
+		PlayerPrefs.SetInt("level13", 1);
+		Load("menu");
+		Scene.levelSelect.SendMessage("LevelAc", "level13");
+		Assert.Equal("level13", Application.loadedLevelName);
+		Assert.True(Scene.levelSelect.loadcanvas.enabled);
+		PlayerPrefs.SetInt("level14", 0);
+		Load("menu");
+		Scene.levelSelect.SendMessage("LevelAc", "level14");
+		Assert.Equal("menu", Application.loadedLevelName);
 	}
 
 	[Fact]
